@@ -1,0 +1,10 @@
+/// <summary>
+/// Native is 0, so it is the default value.
+/// </summary>
+public enum ShareType
+{
+    Native,
+    Facebook,
+    Twitter,
+    Whatsapp
+}
