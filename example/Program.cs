@@ -7,15 +7,18 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-static class Program
+public static class Program
 {
-    static readonly List<GameObject> built = new List<GameObject>();
+    /// <summary>
+    /// The objects of the scene built last, in the order they were made.
+    /// </summary>
+    public static readonly List<GameObject> built = new List<GameObject>();
 
     /// <summary>
     /// An object of the scene: made inactive, given its components and inspector values, then made
     /// active, which runs Awake.
     /// </summary>
-    static GameObject Make(string name, GameObject parent = null, Action<GameObject> setup = null)
+    public static GameObject Make(string name, GameObject parent = null, Action<GameObject> setup = null)
     {
         GameObject gameObject = new GameObject(name);
         gameObject.SetActive(false);
@@ -56,10 +59,7 @@ static class Program
         // The level chooser: the button of level 1, open in a new game.
         Make("LevelChosePre (1)", null, o => o.AddComponent<LevelChosePreScript>().prefab_number = 1).GetComponent<LevelChosePreScript>().ToGame();
 
-        foreach (GameObject gameObject in built.ToArray())
-        {
-            gameObject.SendMessage("Start");
-        }
+        StartAll();
         InfiniteLevelCreater creater = GameObject.Find("MazeCreator").GetComponent<InfiniteLevelCreater>();
         int wallsBuilt = (creater.xSize + 1) * creater.ySize + creater.xSize * (creater.ySize + 1);
         Console.WriteLine("level " + GameData.CurrentLevel + ": " + GameObject.Find("Maze").transform.childCount + " of " + wallsBuilt + " maze walls left");
@@ -94,6 +94,14 @@ static class Program
         Console.WriteLine("level 2 " + (level2.lock_level ? "locked" : "open"));
     }
 
+    public static void StartAll()
+    {
+        foreach (GameObject gameObject in built.ToArray())
+        {
+            gameObject.SendMessage("Start");
+        }
+    }
+
     static void FixedSteps(GameObject controller, int steps)
     {
         for (int i = 0; i < steps; i++)
@@ -105,7 +113,7 @@ static class Program
     /// <summary>
     /// The objects of the Game scene, by the names the scripts look up.
     /// </summary>
-    static void BuildLevel()
+    public static void BuildLevel(int xSize = 5, int ySize = 5)
     {
         built.Clear();
         GameObject dialog = Make("FinishDialog");
@@ -154,8 +162,8 @@ static class Program
         {
             InfiniteLevelCreater creater = o.AddComponent<InfiniteLevelCreater>();
             creater.Wall = wall;
-            creater.xSize = 5;
-            creater.ySize = 5;
+            creater.xSize = xSize;
+            creater.ySize = ySize;
         });
         Make("PlayerController", null, o =>
         {
