@@ -41,7 +41,7 @@ public class LevelController : MonoBehaviour
 
     void SaveFinishedLevel()
     {
-        DataControl GameData = GameObject.Find("GameData").GetComponent<DataControl>();
+        DataControl DC = GameObject.Find("GameData").GetComponent<DataControl>();
         CurrentLevelObje Level = GameObject.Find("CurrentLevelObje").GetComponent<CurrentLevelObje>();
         // A star already in the level's record is not counted again.
         for (int i = 0; i < StarCheck.Length; i++)
@@ -50,23 +50,23 @@ public class LevelController : MonoBehaviour
             {
                 Level.star123[i] = true;
                 Level.stars++;
-                GameData.SumStar++;
-                GameData.Stages[GameData.CurrentStage - 1]++;
+                DC.SumStar++;
+                DC.Stages[DC.CurrentStage - 1]++;
             }
         }
         // Time stages score the whole seconds left; the stage adds only what beats the record.
         Timer timer = GetComponent<Timer>();
         if (timer != null && (int)timer.All_time > Level.highscore)
         {
-            GameData.Stages[GameData.CurrentStage - 1] += (int)timer.All_time - Level.highscore;
+            DC.Stages[DC.CurrentStage - 1] += (int)timer.All_time - Level.highscore;
             Level.highscore = (int)timer.All_time;
         }
         Level.Save();
 
-        string NextFileName = Application.persistentDataPath + "/Level" + (GameData.CurrentLevel + 1) + "ChosePres.dat";
+        string NextFileName = Application.persistentDataPath + "/Level" + (DC.CurrentLevel + 1) + "ChosePres.dat";
         LevelChosePre Next = File.Exists(NextFileName) ? JsonUtility.FromJson<LevelChosePre>(File.ReadAllText(NextFileName)) : new LevelChosePre();
         Next.lock_level = false;
         File.WriteAllText(NextFileName, JsonUtility.ToJson(Next));
-        GameData.Save();
+        DC.Save();
     }
 }
