@@ -98,7 +98,7 @@ public class LevelTests : SceneTest
     {
         PlayLevel(2, 20);
         Timer timer = controller.gameObject.AddComponent<Timer>();
-        Label("TimerText", null);
+        Add<Text>("TimerText", null);
         controller.gameObject.SendMessage("Start");
         // Stage 2 gives 15 seconds a place; level 20 is place 5.
         Assert.Equal(105f, timer.All_time);
@@ -132,8 +132,8 @@ public class LevelTests : SceneTest
         PlayLevel(1, 1);
         GameObject button = Make("UpLook", null, o =>
         {
-            Label("UpLookTimer", o);
-            Label("RemainLooks", o);
+            Add<Text>("UpLookTimer", o);
+            Add<Text>("RemainLooks", o);
             o.AddComponent<UpLookRestrictions>();
         });
         button.SendMessage("Start");

@@ -18,7 +18,7 @@ public class MarketTests : SceneTest
         {
             for (int i = 0; i < 8; i++)
             {
-                Label("Value" + i, o);
+                Add<Text>("Value" + i, o);
             }
         });
         Make("Scripts", null, o =>

@@ -11,19 +11,19 @@ public class MenuTests : SceneTest
         return Make("StagePre" + stage, null, o =>
         {
             GameObject progress = Make("Progress", o, p => p.AddComponent<Slider>());
-            Label("SumStarStage", Make("Panel", progress));
+            Add<Text>("SumStarStage", Make("Panel", progress));
             progress.SetActive(false);
             Make("ToLevelChose", o, p => p.AddComponent<Button>().interactable = false);
-            Label("StarNumber", Make("Locks", o));
+            Add<Text>("StarNumber", Make("Locks", o));
             Make("Time", o);
             GameObject highScore = Make("HighScore", o);
-            Label("SumStarStage", Make("Panel", highScore));
+            Add<Text>("SumStarStage", Make("Panel", highScore));
             highScore.SetActive(false);
             o.AddComponent<StagePreScript>().stage_info = stage;
         }).GetComponent<StagePreScript>();
     }
 
-    static string Text(StagePreScript stage, string part)
+    static string PanelText(StagePreScript stage, string part)
     {
         return stage.transform.Find(part).Find("Panel").Find("SumStarStage").GetComponent<Text>().text;
     }
@@ -39,9 +39,9 @@ public class MenuTests : SceneTest
 
         Assert.False(star.transform.Find("Locks").gameObject.activeSelf);
         Assert.Equal(12f / 45f, star.transform.Find("Progress").GetComponent<Slider>().value);
-        Assert.Equal("12", Text(star, "Progress"));
+        Assert.Equal("12", PanelText(star, "Progress"));
         Assert.True(time.transform.Find("Time").gameObject.activeSelf);
-        Assert.Equal("300", Text(time, "HighScore"));
+        Assert.Equal("300", PanelText(time, "HighScore"));
         Assert.True(time.transform.Find("ToLevelChose").GetComponent<Button>().interactable);
         // Stage 3 needs 15 stars.
         Assert.True(locked.transform.Find("Locks").gameObject.activeSelf);

@@ -75,11 +75,6 @@ public abstract class SceneTest : IDisposable
         return Make(name, parent, o => o.AddComponent<T>()).GetComponent<T>();
     }
 
-    protected static Text Label(string name, GameObject parent)
-    {
-        return Add<Text>(name, parent);
-    }
-
     protected static void AssertNear(Vector3 expected, Vector3 actual)
     {
         Assert.True(Math.Abs(expected.x - actual.x) < 1e-3 && Math.Abs(expected.y - actual.y) < 1e-3 && Math.Abs(expected.z - actual.z) < 1e-3, "expected " + expected + ", got " + actual);
