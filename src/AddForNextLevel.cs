@@ -20,6 +20,11 @@ public class AddForNextLevel : MonoBehaviour
         RequestRewardedVideo();
     }
 
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+    }
+
 
     public void ShowRewardBasedAdd()
     {

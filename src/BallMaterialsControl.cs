@@ -44,7 +44,7 @@ public class BallMaterialsControl : MonoBehaviour
         GameData = GameObject.Find("GameData");
         SelectedMaterial = GameData.GetComponent<DataControl>().SelectedMaterial;
         GameObject SelectedMaterialPanel = GameObject.Find("MaterialBuyPre (" + SelectedMaterial + ")");
-        SelectedMaterialPanel.GetComponent<Animator>().SetTrigger("Selected");
+        SelectedMaterialPanel.GetComponent<Animator>().SetBool("Selected", true);
 
 
     }

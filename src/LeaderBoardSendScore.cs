@@ -13,9 +13,9 @@ public class LeaderBoardSendScore : MonoBehaviour {
     void Start () {
         HighScores = GameObject.Find("GameData").GetComponent<DataControl>().Stages;
         LeaderBoardId = new string[3];
-        LeaderBoardId[0] = "YOUR_LEADERBOARD_ID_1";
-        LeaderBoardId[1] = "YOUR_LEADERBOARD_ID_2";
-        LeaderBoardId[2] = "YOUR_LEADERBOARD_ID_3";
+        LeaderBoardId[0] = Maze.leaderboard_joystick_time_levels__stage_2;
+        LeaderBoardId[1] = Maze.leaderboard_console_time_levels__stage_4;
+        LeaderBoardId[2] = Maze.leaderboard_tilt_time_levels__stage_6;
 
         // Posts stages at indices 1, 3 and 5 to the three boards in order, so Stages needs at
         // least six entries.

@@ -11,6 +11,10 @@ public class RewardedBasedAdmob : MonoBehaviour
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
         rewardBasedVideo.OnAdRewarded += this.HandleRewardBasedVideoRewarded;
     }
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+    }
     public void RequestRewardBasedVideo()
     {
         string adUnitId = "YOUR_REWARDED_AD_UNIT_ID";

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using GoogleMobileAds.Api;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -35,7 +33,6 @@ public abstract class SceneTest : IDisposable
         Time.timeScale = 1f;
         PlayGamesPlatform.Instance.SignOut();
         PlayGamesPlatform.Instance.Reported.Clear();
-        typeof(RewardBasedVideoAd).GetField("OnAdRewarded", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(RewardBasedVideoAd.Instance, null);
         Program.built.Clear();
     }
 

@@ -1,5 +1,7 @@
+using GoogleMobileAds.Api;
 using GooglePlayGames;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -38,16 +40,34 @@ public class ServiceTests : SceneTest
     }
 
     [Fact]
-    public void TheNextLevelAdFinishesTheLevel()
+    public void TheNextLevelAdFinishesTheLevelAndEachAdHandlerLeavesWithItsScene()
     {
         NewGameData(1, 4);
+        PlayLevelAd();
+        Assert.False(Make("LevelChosePre", null, o => o.AddComponent<LevelChosePreScript>().prefab_number = 5).GetComponent<LevelChosePreScript>().lock_level);
+
+        // Main's gift ad after a level, then a level after the gift ad: only the handler of the
+        // scene shown takes the reward.
+        SceneManager.LoadScene("Main");
+        Add<RefreshValues>("Scripts");
+        RewardedBasedAdmob gift = Add<RewardedBasedAdmob>("Gift");
+        gift.Start();
+        gift.RequestRewardBasedVideo();
+        RewardBasedVideoAd.Instance.Show();
+        Assert.Equal(500, DataControl.control.Gold);
+        PlayLevelAd();
+        Assert.Equal(500, DataControl.control.Gold);
+    }
+
+    static void PlayLevelAd()
+    {
+        SceneManager.LoadScene("Game");
         Program.BuildLevel();
         Program.StartAll();
         AddForNextLevel ad = Add<AddForNextLevel>("NextLevelAd");
         ad.Start();
         ad.ShowRewardBasedAdd();
         Assert.NotNull(GameObject.Find("Finished"));
-        Assert.False(Make("LevelChosePre", null, o => o.AddComponent<LevelChosePreScript>().prefab_number = 5).GetComponent<LevelChosePreScript>().lock_level);
     }
 
     [Fact]
@@ -65,6 +85,6 @@ public class ServiceTests : SceneTest
         signIn.SignIn();
         Assert.True(Social.localUser.authenticated);
         Add<LeaderBoardSendScore>("Boards").gameObject.SendMessage("Start");
-        Assert.Equal(new[] { 2.0, 4.0, 6.0 }, new[] { PlayGamesPlatform.Instance.Reported["YOUR_LEADERBOARD_ID_1"], PlayGamesPlatform.Instance.Reported["YOUR_LEADERBOARD_ID_2"], PlayGamesPlatform.Instance.Reported["YOUR_LEADERBOARD_ID_3"] });
+        Assert.Equal(new[] { 2.0, 4.0, 6.0 }, new[] { PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBA"], PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBQ"], PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBg"] });
     }
 }

@@ -32,15 +32,27 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, bool> parameters = new Dictionary<string, bool>();
+        readonly HashSet<string> triggers = new HashSet<string>();
 
+        /// <summary>
+        /// A parameter is a trigger or a bool, as its first call makes it, as the controller
+        /// declares it; a call of the other kind does nothing.
+        /// </summary>
         public void SetTrigger(string name)
         {
-            parameters[name] = true;
+            if (!parameters.ContainsKey(name) || triggers.Contains(name))
+            {
+                triggers.Add(name);
+                parameters[name] = true;
+            }
         }
 
         public void SetBool(string name, bool value)
         {
-            parameters[name] = value;
+            if (!triggers.Contains(name))
+            {
+                parameters[name] = value;
+            }
         }
 
         /// <summary>

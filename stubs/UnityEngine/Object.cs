@@ -26,7 +26,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A GameObject leaves the scene and its parent's children, with its own children.
+        /// A GameObject gets OnDestroy and leaves the scene and its parent's children, with its own
+        /// children.
         /// </summary>
         public static void Destroy(Object obj)
         {
@@ -35,6 +36,7 @@ namespace UnityEngine
             {
                 return;
             }
+            gameObject.SendMessage("OnDestroy");
             gameObject.transform.parent = null;
             while (gameObject.transform.childCount > 0)
             {
