@@ -66,60 +66,60 @@ public class SpendAchievements : MonoBehaviour
         {
             if (!AllAchievments[0] && BuyTime >= 50)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQGw", 100, 0);//Buy some time
+                ShowAchievementsSocial(TDMBGPS.achievement_buy_some_time, 100, 0);//Buy some time
             }
             if (!AllAchievments[1] && BuyTime >= 100)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQHg", 100, 1);//Countdown breaker
+                ShowAchievementsSocial(TDMBGPS.achievement_countdown_breaker, 100, 1);//Countdown breaker
             }
             if (!AllAchievments[2])
             {
                 // Integer over float gives a percentage. BuyTime 50 gives 50 / 200 * 100 = 25.
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQFw", (BuyTime / TimePoint) * 100, 2);//Ruler of time
+                ShowAchievementsSocial(TDMBGPS.achievement_ruler_of_time, (BuyTime / TimePoint) * 100, 2);//Ruler of time
             }
         }
         if (achievementType == 1) //key
         {
             if (!AllAchievments[3] && BuyKey >= 10)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQHA", 100, 3);//Locksmith
+                ShowAchievementsSocial(TDMBGPS.achievement_locksmith, 100, 3);//Locksmith
             }
             if (!AllAchievments[4] && BuyKey >= 20)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQHw", 100, 4);//Can't stop us
+                ShowAchievementsSocial(TDMBGPS.achievement_no_lock, 100, 4);//Can't stop us
             }
             if (!AllAchievments[5])
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQGA", (BuyKey / KeyPoint) * 100, 5);//Key Master
+                ShowAchievementsSocial(TDMBGPS.achievement_key_master, (BuyKey / KeyPoint) * 100, 5);//Key Master
             }
         }
         if (achievementType == 2) //ball
         {
             if (!AllAchievments[6] && HaveBall >= 5)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQHQ", 100, 6);//Ball Bender
+                ShowAchievementsSocial(TDMBGPS.achievement_ball_bender, 100, 6);//Ball Bender
             }
             if (!AllAchievments[7] && HaveBall >= 10)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQIA", 100, 7);//Collecter
+                ShowAchievementsSocial(TDMBGPS.achievement_collecter, 100, 7);//Collecter
             }
             if (!AllAchievments[8] && HaveBall >= 15)
             {
-                ShowAchievementsSocial("CgkIrpmu_ooPEAIQGQ", 100, 8);//All balls
+                ShowAchievementsSocial(TDMBGPS.achievement_all_balls, 100, 8);//All balls
             }
         }
         if (!AllAchievments[9] && SpendGold >= 5000)
         {
-            ShowAchievementsSocial("CgkIrpmu_ooPEAIQGg", 100, 9);//Buisnessman
+            ShowAchievementsSocial(TDMBGPS.achievement_buisnessman, 100, 9);//Buisnessman
         }
         if (!AllAchievments[10] && SpendGold >= 10000)
         {
-            ShowAchievementsSocial("CgkIrpmu_ooPEAIQIQ", 100, 10);//Master
+            ShowAchievementsSocial(TDMBGPS.achievement_master, 100, 10);//Master
         }
         if (!AllAchievments[11])
         {
             // SpendGold 5000 gives 5000 / 25000 * 100 = 20.
-            ShowAchievementsSocial("CgkIrpmu_ooPEAIQFg", (SpendGold / GoldPoint) * 100, 11);//King
+            ShowAchievementsSocial(TDMBGPS.achievement_king, (SpendGold / GoldPoint) * 100, 11);//King
         }
     }
     public void Save()

@@ -1,7 +1,3 @@
-/// <summary>
-/// SpendAchievements passes matching string literals, not these constants, so editing a value here
-/// does not change what it reports.
-/// </summary>
 public static class TDMBGPS
 {
     public const string achievement_key_master = "CgkIrpmu_ooPEAIQGA";

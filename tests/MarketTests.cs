@@ -51,9 +51,9 @@ public class MarketTests : SceneTest
         Assert.Equal(new[] { "10", "1", "1" }, new[] { Value(4), Value(6), Value(7) });
         Assert.Contains("\"SpendGold\":550", File.ReadAllText(Application.persistentDataPath + "/SpendAchData.dat"));
         // Key Master: 1 of 30 keys; Ruler of time: 1 of 200; King: 500 of 25000 gold, reported once.
-        Assert.Equal(100.0 / 30, PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQGA"], 3);
-        Assert.Equal(0.5, PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQFw"], 3);
-        Assert.Equal(2.0, PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQFg"], 3);
+        Assert.Equal(100.0 / 30, PlayGamesPlatform.Instance.Reported[TDMBGPS.achievement_key_master], 3);
+        Assert.Equal(0.5, PlayGamesPlatform.Instance.Reported[TDMBGPS.achievement_ruler_of_time], 3);
+        Assert.Equal(2.0, PlayGamesPlatform.Instance.Reported[TDMBGPS.achievement_king], 3);
     }
 
     [Fact]
@@ -68,7 +68,7 @@ public class MarketTests : SceneTest
 
         Add<SingInGoogleGames>("SignIn").gameObject.SendMessage("Start");
         buy.BuyTime();
-        Assert.Equal(1.0, PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQFw"], 3);
+        Assert.Equal(1.0, PlayGamesPlatform.Instance.Reported[TDMBGPS.achievement_ruler_of_time], 3);
     }
 
     [Fact]

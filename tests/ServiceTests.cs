@@ -85,6 +85,6 @@ public class ServiceTests : SceneTest
         signIn.SignIn();
         Assert.True(Social.localUser.authenticated);
         Add<LeaderBoardSendScore>("Boards").gameObject.SendMessage("Start");
-        Assert.Equal(new[] { 2.0, 4.0, 6.0 }, new[] { PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBA"], PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBQ"], PlayGamesPlatform.Instance.Reported["CgkIrpmu_ooPEAIQBg"] });
+        Assert.Equal(new[] { 2.0, 4.0, 6.0 }, new[] { PlayGamesPlatform.Instance.Reported[Maze.leaderboard_joystick_time_levels__stage_2], PlayGamesPlatform.Instance.Reported[Maze.leaderboard_console_time_levels__stage_4], PlayGamesPlatform.Instance.Reported[Maze.leaderboard_tilt_time_levels__stage_6] });
     }
 }
