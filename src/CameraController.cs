@@ -7,8 +7,8 @@ public class CameraController : MonoBehaviour
     private void Start()
     {
         GameObject cameras = GameObject.Find("Cameras");
-        GameObject A = GameObject.Find("GameData");
-        int CurrentStage = A.GetComponent<DataControl>().CurrentStage;
+        GameObject GameData = GameObject.Find("GameData");
+        int CurrentStage = GameData.GetComponent<DataControl>().CurrentStage;
         // Two stages share each camera. Example: stage 3 gives (3 + 1) / 2 = 2, and stage 4 gives
         // 4 / 2 = 2. Stage 0 or lower gives an index below zero.
         c_on_number = CurrentStage % 2 != 0 ? (CurrentStage + 1) / 2 : CurrentStage / 2;

@@ -164,12 +164,12 @@ public class InfiniteLevelCreater : MonoBehaviour {
 
 
 
-        Vector3 isOdd = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
-        theBoundries.transform.position = (cells[currentCell].south.transform.position)+new Vector3(-(0.5f+wallLength/4f),-0.5f, -(5f + wallLength / 8f))  + isOdd;
+        Vector3 evenOffset = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
+        theBoundries.transform.position = (cells[currentCell].south.transform.position)+new Vector3(-(0.5f+wallLength/4f),-0.5f, -(5f + wallLength / 8f))  + evenOffset;
 
-        thePlayer.transform.position = (cells[currentCell].south.transform.position) + new Vector3(0f, -0.5f, -10f) +isOdd;
+        thePlayer.transform.position = (cells[currentCell].south.transform.position) + new Vector3(0f, -0.5f, -10f) +evenOffset;
 
-        theStart.transform.position = (cells[currentCell].south.transform.position)+isOdd;
+        theStart.transform.position = (cells[currentCell].south.transform.position)+evenOffset;
 
 
         // The middle cell of the last row, mirrored from the entry, so the finish sits on the far
@@ -177,9 +177,9 @@ public class InfiniteLevelCreater : MonoBehaviour {
         currentCell = totalCells - xSize/2-1;
 
 
-        isOdd = (xSize % 2 == 0) ? new Vector3(wallLength/2, 0f, 0f) : new Vector3(0f, 0f, 0f);
+        evenOffset = (xSize % 2 == 0) ? new Vector3(wallLength/2, 0f, 0f) : new Vector3(0f, 0f, 0f);
 
-        theFinish.transform.position = cells[currentCell].north.transform.position +isOdd;
+        theFinish.transform.position = cells[currentCell].north.transform.position +evenOffset;
 
 
 
@@ -200,11 +200,11 @@ public class InfiniteLevelCreater : MonoBehaviour {
 
         // Stars are placed only on odd stages; on even stages theStar keeps its scene position and
         // parent.
-        bool StarProgression = (GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage % 2 == 0)? true : false;
+        bool TimeStage = GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage % 2 == 0;
 
         
       
-        if (!StarProgression)
+        if (!TimeStage)
         {
             // Each star is drawn from its own third of the cell range, so the three never share a
             // band; Random.Range with ints excludes the upper bound.
@@ -396,15 +396,15 @@ public class InfiniteLevelCreater : MonoBehaviour {
 
         // x axis
         currentCell = xSize / 2;
-        Vector3 isOdd = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
+        Vector3 evenOffset = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
 
-        Vector3 boundryEasternX = (cells[currentCell].south.transform.position) + isOdd;
+        Vector3 boundryEasternX = (cells[currentCell].south.transform.position) + evenOffset;
 
         currentCell = totalCells - xSize / 2-1;
 
-        isOdd = (xSize % 2 == 0) ? new Vector3(wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
+        evenOffset = (xSize % 2 == 0) ? new Vector3(wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
 
-        Vector3 boundryWesternX = cells[currentCell].north.transform.position+isOdd;
+        Vector3 boundryWesternX = cells[currentCell].north.transform.position+evenOffset;
 
         // Each side boundary is half the grid width minus one wall, e.g. xSize 5, wallLength 1
         // gives scale x 2.

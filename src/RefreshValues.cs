@@ -17,13 +17,13 @@ public class RefreshValues : MonoBehaviour
     public void RefreshAllText()
     {
         GameData = GameObject.Find("GameData");
-        GameObject isValues = GameObject.Find("Values");
-        if (isValues != null)
+        GameObject Values = GameObject.Find("Values");
+        if (Values != null)
         {
-            isValues.transform.GetChild(4).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().Gold.ToString();
-            isValues.transform.GetChild(5).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().SumStar.ToString();
-            isValues.transform.GetChild(6).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().ExtraTime.ToString();
-            isValues.transform.GetChild(7).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().LevelPass.ToString();
+            Values.transform.GetChild(4).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().Gold.ToString();
+            Values.transform.GetChild(5).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().SumStar.ToString();
+            Values.transform.GetChild(6).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().ExtraTime.ToString();
+            Values.transform.GetChild(7).gameObject.GetComponent<Text>().text = GameData.GetComponent<DataControl>().LevelPass.ToString();
         }
     }
 }

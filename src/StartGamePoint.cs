@@ -7,7 +7,7 @@ public class StartGamePoint : MonoBehaviour
     /// </summary>
     void OnTriggerEnter()
     {
-        GameObject LC = GameObject.Find("Scripts");
-        LC.GetComponent<LevelController>().start = true;
+        GameObject Scripts = GameObject.Find("Scripts");
+        Scripts.GetComponent<LevelController>().start = true;
     }
 }
