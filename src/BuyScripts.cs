@@ -63,7 +63,7 @@ public class BuyScripts : MonoBehaviour {
         Parameter[] Parameters = {
                     new Parameter(FirebaseAnalytics.ParameterItemName, ItemName),
                     new Parameter(FirebaseAnalytics.ParameterVirtualCurrencyName, VirtualCurenncyName),
-                    new Parameter(FirebaseAnalytics.ParameterValue, (long)Value)
+                    new Parameter(FirebaseAnalytics.ParameterValue, Value)
                     };
         FirebaseAnalytics.LogEvent(FirebaseAnalytics.EventSpendVirtualCurrency, Parameters);
 

@@ -48,8 +48,6 @@ public class RewardedBasedAdmob : MonoBehaviour
         if (args.Amount > 0)
         {
             args.Amount--;
-            string type = args.Type;
-            double amount = args.Amount;
             // Save straight away so the gold survives if the app is closed before returning from
             // the ad.
             GameObject.Find("GameData").GetComponent<DataControl>().Gold += 500;

@@ -67,7 +67,7 @@ public class StagePreScript : MonoBehaviour
                 SumStarStage = Panel.transform.Find("SumStarStage").gameObject;
                 SumStarStage.GetComponent<Text>().text = (stage_star_num).ToString();
                 Progress.SetActive(true);
-                Progress.GetComponent<Slider>().value = ((float)stage_star_num / (float)full_stage_number);
+                Progress.GetComponent<Slider>().value = (float)stage_star_num / full_stage_number;
             }
         }
         else

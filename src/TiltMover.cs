@@ -21,7 +21,7 @@ public class TiltMover : MonoBehaviour
         // Rotates the device acceleration 90 degrees about x so that tilt maps onto the maze
         // floor.
         dir = Quaternion.Euler(90.0f, 0, 0.0f) * dir * sens * multipilier * 4.0f;
-        dir.y = dir.y - dir.y;
+        dir.y = 0;
         // The vertical component becomes exactly -1, a constant downward push.
         dir = dir + new Vector3(0,-1.0f,0);
 

@@ -24,7 +24,6 @@ namespace GoogleMobileAds.Api
 
     public class Reward : EventArgs
     {
-        public string Type;
         public double Amount;
     }
 
