@@ -14,10 +14,3 @@ namespace Com.Google.Android.Gms.Common.Api
     {
     }
 }
-
-namespace Com.Google.Android.Gms.Games.Stats
-{
-    public class Stats_LoadPlayerStatsResultObject
-    {
-    }
-}
