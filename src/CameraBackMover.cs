@@ -34,7 +34,7 @@ public class CameraBackMover: MonoBehaviour
     {
         Go_Stop = !Go_Stop;
         Debug.Log("GoStop :" + Go_Stop.ToString());
-        GameObject.Find("StopGo").GetComponent<Image>().color = (Go_Stop) ? new Color(0.0f, 1.0f, 0.0f, 0.6f) : new Color(1.0f, 0.0f, 0.0f, 0.6f);
+        GameObject.Find("StopGo").GetComponent<Image>().color = Go_Stop ? new Color(0.0f, 1.0f, 0.0f, 0.6f) : new Color(1.0f, 0.0f, 0.0f, 0.6f);
     }
     public void Jump()
     {
@@ -48,7 +48,7 @@ public class CameraBackMover: MonoBehaviour
             // cameraposition.y equals position.y, so y becomes 4 and then -1 after dividing. An
             // offset of (0, 6, -8) gives (0, -1, 2). Until a view button is pressed,
             // cameraposition is zero.
-            Vector3 direction = (cameraposition + new Vector3(0.0f, -position.y + 4.0f, 0.0f));
+            Vector3 direction = cameraposition + new Vector3(0.0f, -position.y + 4.0f, 0.0f);
             direction = direction / -4f;
             player.velocity = direction * multipilier * sens;
         }
@@ -102,7 +102,7 @@ public class CameraBackMover: MonoBehaviour
         amount = 2;
         // Clearing the old flag first keeps exactly one view flag true.
         View_direction[View] = false;
-        View = (View + amount);
+        View = View + amount;
         View = View % 4;
         View_direction[View] = true;
         // Turns the camera by amount * 90 degrees, so Left turns 270.
@@ -116,7 +116,7 @@ public class CameraBackMover: MonoBehaviour
         Debug.Log(View.ToString());
         amount = 3;
         View_direction[View] = false;
-        View = (View + amount);
+        View = View + amount;
         View = View % 4;
         View_direction[View] = true;
         ViewChanger();
@@ -129,7 +129,7 @@ public class CameraBackMover: MonoBehaviour
         Debug.Log(View.ToString());
         amount = 1;
         View_direction[View] = false;
-        View = (View + amount);
+        View = View + amount;
         View = View % 4;
         View_direction[View] = true;
         ViewChanger();

@@ -33,10 +33,9 @@ public class ColliderScript : MonoBehaviour {
     }
     void ImageHandler()
     {
-        int k = Scripts.GetComponent<LevelController>().StarNumberCheck;
         GameObject StarImages = GameObject.Find("StarImages");
         // The trigger follows pickup order, not star_number: the second star picked fires Star2,
         // whichever star it is.
-        StarImages.GetComponent<Animator>().SetTrigger("Star" + k);
+        StarImages.GetComponent<Animator>().SetTrigger("Star" + Scripts.GetComponent<LevelController>().StarNumberCheck);
     }
 }

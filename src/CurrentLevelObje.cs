@@ -33,15 +33,15 @@ public class CurrentLevelObje : MonoBehaviour {
 	}
     public void Save()
     {
-        LevelChosePre data1 = new LevelChosePre();
+        LevelChosePre data = new LevelChosePre();
 
-        data1.highscore = highscore;
-        data1.time = time;
-        data1.lock_level = lock_level;
-        data1.stars = stars;
-        data1.star123 = star123;
+        data.highscore = highscore;
+        data.time = time;
+        data.lock_level = lock_level;
+        data.stars = stars;
+        data.star123 = star123;
         // Overwrites the whole record for this level each time.
-        File.WriteAllText(Application.persistentDataPath + filename, JsonUtility.ToJson(data1));
+        File.WriteAllText(Application.persistentDataPath + filename, JsonUtility.ToJson(data));
     }
 
     public void Load() {
@@ -50,13 +50,13 @@ public class CurrentLevelObje : MonoBehaviour {
         if (File.Exists(Application.persistentDataPath + filename))
         {
             string json = File.ReadAllText(Application.persistentDataPath + filename);
-            LevelChosePre data1 = JsonUtility.FromJson<LevelChosePre>(json);
+            LevelChosePre data = JsonUtility.FromJson<LevelChosePre>(json);
 
-            highscore = data1.highscore;
-            time = data1.time;
-            lock_level = data1.lock_level;
-            stars = data1.stars;
-            star123 = data1.star123;
+            highscore = data.highscore;
+            time = data.time;
+            lock_level = data.lock_level;
+            stars = data.stars;
+            star123 = data.star123;
         }
     }
 

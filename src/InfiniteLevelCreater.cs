@@ -411,12 +411,12 @@ public class InfiniteLevelCreater : MonoBehaviour {
         Wall.transform.localScale = new Vector3(wallLength / 2 * (xSize-1), scaleSet.y, scaleSet.z );
 
         currentCell = xSize / 4;
-        boundryPos = boundryEasternX + new Vector3(-(((wallLength)/2 * (xSize - 1))/2+wallLength/4), 0f, 0f);
+        boundryPos = boundryEasternX + new Vector3(-((wallLength/2 * (xSize - 1))/2+wallLength/4), 0f, 0f);
         tempWall = Instantiate(Wall, boundryPos, Quaternion.identity);
         tempWall.transform.parent = tempParent.transform;
 
         currentCell = xSize - xSize / 4;
-        boundryPos = boundryEasternX + new Vector3(((wallLength ) / 2 * ((xSize - 1))) / 2 + wallLength / 4, 0f, 0f);
+        boundryPos = boundryEasternX + new Vector3((wallLength / 2 * (xSize - 1)) / 2 + wallLength / 4, 0f, 0f);
         tempWall = Instantiate(Wall, boundryPos, Quaternion.identity);
         tempWall.transform.parent = tempParent.transform;
 

@@ -54,7 +54,7 @@ public class JoyStickMoverAnimated : MonoBehaviour {
 
         // Cameras follows the player's position but not its rotation, so the view does not spin
         // with the body.
-        CamerasT.position = (PlayerT.position);
+        CamerasT.position = PlayerT.position;
         
 
     }
@@ -63,7 +63,6 @@ public class JoyStickMoverAnimated : MonoBehaviour {
     {
         lookfrontNum *= -1;
         // Toggles the Animator "Turn" bool, so every call swaps between the two facing states.
-        bool temp = !camera_behind.GetComponent<Animator>().GetBool("Turn");
-        camera_behind.GetComponent<Animator>().SetBool("Turn", temp);
+        camera_behind.GetComponent<Animator>().SetBool("Turn", !camera_behind.GetComponent<Animator>().GetBool("Turn"));
     }
 }

@@ -32,7 +32,7 @@ public class StagePreScript : MonoBehaviour
     {
         GameData = GameObject.Find("GameData");
 
-        Stage = GameObject.Find(("StagePre" + stage_info));
+        Stage = GameObject.Find("StagePre" + stage_info);
         // stage_info is 1-based, so stage 1 reads Stages[0].
         stage_star_num = GameData.GetComponent<DataControl>().Stages[stage_info - 1];
         Sum_Star = GameData.GetComponent<DataControl>().SumStar;
@@ -44,7 +44,7 @@ public class StagePreScript : MonoBehaviour
         HighScore = Stage.transform.Find("HighScore").gameObject;
 
         // Even stages show the time panel and high score, and odd ones show the progress slider.
-        Time.SetActive((stage_info % 2 == 0));
+        Time.SetActive(stage_info % 2 == 0);
         
         // Stars needed for stages 1 to 6. A stage_info outside 1 to 6 throws here.
         StageUnlockStarNumbers = new int[6] { 0, 10, 15, 20, 30, 45 };
@@ -65,7 +65,7 @@ public class StagePreScript : MonoBehaviour
             {
                 Panel = Progress.transform.Find("Panel").gameObject;
                 SumStarStage = Panel.transform.Find("SumStarStage").gameObject;
-                SumStarStage.GetComponent<Text>().text = (stage_star_num).ToString();
+                SumStarStage.GetComponent<Text>().text = stage_star_num.ToString();
                 Progress.SetActive(true);
                 Progress.GetComponent<Slider>().value = (float)stage_star_num / full_stage_number;
             }

@@ -11,8 +11,8 @@ public class Timer : MonoBehaviour
     {
         // Stage division is integer. For stage 2, level 20: (1 - 1) * 5 + 15 = 15, 20 - 15 = 5, so
         // 30 + 15 * 5 = 105 seconds.
-        All_time = (30 + ((GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage / 2 - 1) * 5 + 15) *
-            (GameObject.Find("GameData").GetComponent<DataControl>().CurrentLevel - ((GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage) - 1) * 15));
+        All_time = 30 + ((GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage / 2 - 1) * 5 + 15) *
+            (GameObject.Find("GameData").GetComponent<DataControl>().CurrentLevel - (GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage - 1) * 15);
 
 
         Debug.Log(((GameObject.Find("GameData").GetComponent<DataControl>().CurrentStage / 2 - 1) * 5 + 15).ToString());
