@@ -34,7 +34,7 @@ public class BallMaterialsControl : MonoBehaviour
             // MaterialPngs needs at least that many sprites.
             GameObject CurrentPre = GameObject.Find("MaterialBuyPre (" + i + ")");
             CurrentPre.GetComponent<LayoutElement>().preferredWidth = size;
-            CurrentPre.transform.Find("MaterialBI").gameObject.transform.Find("Image").gameObject.GetComponent<Image>().sprite = MaterialPngs[i];
+            CurrentPre.transform.Find("MaterialBI").Find("Image").gameObject.GetComponent<Image>().sprite = MaterialPngs[i];
         }
     }
 

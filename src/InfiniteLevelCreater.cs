@@ -165,11 +165,11 @@ public class InfiniteLevelCreater : MonoBehaviour {
 
 
         Vector3 evenOffset = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
-        theBoundries.transform.position = (cells[currentCell].south.transform.position)+new Vector3(-(0.5f+wallLength/4f),-0.5f, -(5f + wallLength / 8f))  + evenOffset;
+        theBoundries.transform.position = cells[currentCell].south.transform.position+new Vector3(-(0.5f+wallLength/4f),-0.5f, -(5f + wallLength / 8f))  + evenOffset;
 
-        thePlayer.transform.position = (cells[currentCell].south.transform.position) + new Vector3(0f, -0.5f, -10f) +evenOffset;
+        thePlayer.transform.position = cells[currentCell].south.transform.position + new Vector3(0f, -0.5f, -10f) +evenOffset;
 
-        theStart.transform.position = (cells[currentCell].south.transform.position)+evenOffset;
+        theStart.transform.position = cells[currentCell].south.transform.position+evenOffset;
 
 
         // The middle cell of the last row, mirrored from the entry, so the finish sits on the far
@@ -208,9 +208,9 @@ public class InfiniteLevelCreater : MonoBehaviour {
         {
             // Each star is drawn from its own third of the cell range, so the three never share a
             // band; Random.Range with ints excludes the upper bound.
-            theStar.transform.GetChild(0).gameObject.transform.position = cells[Random.Range(0, totalCells / 3)].west.transform.position + new Vector3(-4f, 2f, 0f);
-            theStar.transform.GetChild(1).gameObject.transform.position = cells[Random.Range(totalCells / 3, 2 * totalCells / 3)].west.transform.position + new Vector3(-4f, 2f, 0f);
-            theStar.transform.GetChild(2).gameObject.transform.position = cells[Random.Range(2 * totalCells / 3, totalCells)].west.transform.position + new Vector3(-4f, 2f, 0f);
+            theStar.transform.GetChild(0).position = cells[Random.Range(0, totalCells / 3)].west.transform.position + new Vector3(-4f, 2f, 0f);
+            theStar.transform.GetChild(1).position = cells[Random.Range(totalCells / 3, 2 * totalCells / 3)].west.transform.position + new Vector3(-4f, 2f, 0f);
+            theStar.transform.GetChild(2).position = cells[Random.Range(2 * totalCells / 3, totalCells)].west.transform.position + new Vector3(-4f, 2f, 0f);
             theStar.transform.parent = Level.transform;
         }
 
@@ -398,7 +398,7 @@ public class InfiniteLevelCreater : MonoBehaviour {
         currentCell = xSize / 2;
         Vector3 evenOffset = (xSize % 2 == 0) ? new Vector3(-wallLength / 2, 0f, 0f) : new Vector3(0f, 0f, 0f);
 
-        Vector3 boundryEasternX = (cells[currentCell].south.transform.position) + evenOffset;
+        Vector3 boundryEasternX = cells[currentCell].south.transform.position + evenOffset;
 
         currentCell = totalCells - xSize / 2-1;
 
