@@ -90,7 +90,7 @@ public class CameraBackMover: MonoBehaviour
     }
     void ViewChanger()
     {
-        cameraTr.transform.eulerAngles += amount * new Vector3(0.0f, 90.0f, 0.0f);
+        cameraTr.eulerAngles += amount * new Vector3(0.0f, 90.0f, 0.0f);
     }
     /// <summary>
     /// Back adds 2 views, Left adds 3 and Right adds 1, all modulo 4. For example, View 3 plus Left

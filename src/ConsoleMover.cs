@@ -103,7 +103,7 @@ public class ConsoleMover : MonoBehaviour {
     }
     void ViewChanger()
     {
-        cameraTr.transform.eulerAngles += TurnAmount * new Vector3(0f, 90, 0f);
+        cameraTr.eulerAngles += TurnAmount * new Vector3(0f, 90, 0f);
     }
 
     public void Back()
